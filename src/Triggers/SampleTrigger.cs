@@ -35,11 +35,10 @@ public class SampleTrigger : Trigger {
         return;
     }
     // UseShellExecute hands the address to the system's default handler, which opens the browser.
-    ProcessStartInfo processStartInfo = new ProcessStartInfo(this.url) {
+    Process.Start(new ProcessStartInfo(url) {
         UseShellExecute = true
-    };
-    Process.Start(processStartInfo);
+    });
     // Removal only happens after a launch, so an invalid trigger stays in place.
-    if (this.once) base.RemoveSelf();
+    if (once) RemoveSelf();
   }
 }
