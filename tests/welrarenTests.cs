@@ -18,14 +18,15 @@ public class welrarenTests {
     Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
     Scene scene = new();
     Loader.Place(scene, "https://a.org", "true");
+    Entity kept = Loader.Place(scene, "http://b.org", "false");
     Entity invalid = Loader.Place(scene, "ftp://c.org", "true");
     Loader.Enter(scene);
     Loader.Enter(scene);
-    // The handler runs apart: wait for its line, then for any extra one.
-    SpinWait.SpinUntil(() => File.ReadAllLines(log).Length > 0, 9000);
+    // The handler runs apart: wait for its lines, then for any extra one.
+    SpinWait.SpinUntil(() => File.ReadAllLines(log).Length > 2, 9000);
     Thread.Sleep(500);
-    Assert.Equal(["https://a.org"], File.ReadAllLines(log));
-    Assert.Equal([invalid], scene.Entities);
+    Assert.Equal(["http://b.org", "http://b.org", "https://a.org"], File.ReadAllLines(log).Order());
+    Assert.Equal([kept, invalid], scene.Entities);
   }
 
   [Fact]
